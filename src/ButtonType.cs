@@ -1,0 +1,8 @@
+namespace ZendaNor.PhysicalInput
+{
+	public enum ButtonType
+	{
+		Digital,
+		Analog,
+	}
+}

@@ -1,0 +1,8 @@
+namespace ZendaNor.PhysicalInput
+{
+	public enum Gamepad2DAxis
+	{
+		StickLeft,
+		StickRight,
+	}
+}

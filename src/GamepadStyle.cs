@@ -1,0 +1,11 @@
+namespace ZendaNor.PhysicalInput
+{
+	public enum GamepadStyle
+	{
+		None,
+		Xbox,
+		PlayStation,
+		Switch,
+		Generic
+	}
+}
