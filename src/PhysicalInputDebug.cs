@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace ZendaNor.PhysicalInput
+{
+	public static class PhysicalInputDebug
+	{
+		public static void Log(string message) => Debug.Log(message);
+	}
+}
