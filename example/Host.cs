@@ -1,5 +1,5 @@
 #:project ../src/ZendaNor.PhysicalInput.csproj
-// Plays Unity's part: see the README's start command.
+// Plays Unity's part, as the README says.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -30,7 +30,7 @@ foreach (var arg in args[1..])
 	var parts = arg.Split('=');
 	var numbers = Array.ConvertAll(parts[1].Split(','), float.Parse);
 	object value = numbers.Length == 2 ? new Vector2(numbers[0], numbers[1]) : numbers[0];
-	input.GetType().GetMethod("On" + parts[0])!.Invoke(input, new[] { new InputValue(value) });
+	typeof(PhysicalGamepadPlayerInput).GetMethod("On" + parts[0])!.Invoke(input, new[] { new InputValue(value) });
 }
 
 var gamepad = PhysicalInputManager.CurrentGamepad;

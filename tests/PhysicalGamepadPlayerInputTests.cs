@@ -43,7 +43,7 @@ namespace ZendaNor.PhysicalInput.InputSystemPackage.Tests
 		}
 
 		[Fact]
-		public void ButtonIsOneWhilePressedAndZeroWhenReleased()
+		public void ButtonIsOneOnlyWhilePressed()
 		{
 			var gamepad = Pair(new Gamepad());
 			_input.OnFaceSouth(new InputValue(1f));
